@@ -19,10 +19,10 @@ namespace Cysano.NCube.Tests
             public override Task ExecuteAsync() => Task.CompletedTask;
         }
 
-        static DefaultHttpContext Serve(int languageId = 1, string cookie = null)
+        static DefaultHttpContext Serve(string cookie = null)
         {
             var context = new DefaultHttpContext();
-            context.Items["WorkingLanguage"] = Language.FindAll().Single(x => x.Id == languageId);
+            context.Items["WorkingLanguage"] = Language.FindAll().Single(x => x.Id == 1);
             context.Items["WorkingCurrency"] = Currencies.GetAll(x => x.Id == 2).Single();
             if (cookie != null) context.Request.Headers.Cookie = "DeviceId=" + cookie;
             new HttpContextAccessor().HttpContext = context;
